@@ -5,12 +5,12 @@ namespace KeyChecker
     // is shared by several sites -- productsite.key is site-scoped, so a
     // multi-site server has one copy per site -- get a verdict that reflects
     // EVERY site that uses it, instead of just the last one scanned.
+    /// <summary>
+    /// Unset fields keep their defaults (false, 0, null), so an unfilled context is not serving
+    /// SFTP and enables no algorithm.
+    /// </summary>
     internal class SiteContext
     {
-        /// <summary>
-        /// Unset fields keep their defaults (false, 0, null), so an unfilled context is not serving
-        /// SFTP and enables no algorithm.
-        /// </summary>
         public string SiteID;
         public string Name;       // <Site Name>; empty if not found
         public bool Enabled;      // <Site Status> = 1
